@@ -40,6 +40,9 @@ namespace PersonalAlarms
 			} else if (runmode == "server") {
 				frmAlarmServer frmAlarmServerInstance = new frmAlarmServer();
 				frmAlarmServerInstance.Show();
+				// Mono lists the server form among the open forms again once Show returns, though it
+				// closed itself in its Load; Dispose takes it off, as closing does on .NET.
+				frmAlarmServerInstance.Dispose();
 				frmMain frmMainInstance = new frmMain();
 				frmMainInstance = this;
 				frmMainInstance.Hide();

@@ -339,13 +339,15 @@ namespace PersonalAlarms
                            passCount = 1;
                        }
                    }
+                   // ExitThread closes the forms without raising FormClosing again: under Mono,
+                   // Application.Exit raises it on this closing note too, which calls Exit again.
                    if (passCount == 1)
                    {
-                       Application.Exit();
+                       Application.ExitThread();
                    }
                    else if (Application.OpenForms.Count == 1)
                    {
-                       Application.Exit();
+                       Application.ExitThread();
                    }
                }
            }
