@@ -586,7 +586,7 @@ namespace PersonalAlarms
 			}
 		}
 		void ResetForm() {
-			if (mode == "edit") {
+			if (mode == "edit" || mode == "add") {
 				mode = "read";
 			}
 			ResetFields();

@@ -76,7 +76,7 @@ namespace PersonalAlarms
 
         /// <summary>
         /// Builds the hover text on the info icon from the alarm ID, date, recurrence and warning
-        /// days. Types "1" to "3" map to weeks, months and years, and a recur-every value of zero
+        /// days. Types "1" to "3" map to weeks, months and years, and a recur-every value of one
         /// or less gives the singular wording.
         /// </summary>
         private void SetToolTip()
@@ -96,7 +96,7 @@ namespace PersonalAlarms
                 strBody = "Recurs every ";
 
                 // tipRecurEvery must parse as an integer here, or Convert.ToInt32 throws.
-                if (Convert.ToInt32(tipRecurEvery) > 0)
+                if (Convert.ToInt32(tipRecurEvery) > 1)
                 {
                     switch (tipRecurType)
                     {
