@@ -286,12 +286,13 @@ namespace PersonalAlarms
         public void AcceptReschedule_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
       
-            // The main form is created and shown before this note closes, so the closing check
-            // below can already count it among the open forms.
+            // The main form reschedules as it is created and is closed again before this note
+            // closes, so neither the edit check nor the closing check counts it.
             mode = "reschedulealarm";
             var frm = new frmMain(mode, AlarmID);
             frm.Show();
             frm.WindowState = FormWindowState.Normal;
+            frm.Close();
 
             this.Close();
         }

@@ -177,13 +177,14 @@ namespace PersonalAlarms.Tests
 		{
 			AddAlarm(Day(0), "Bins out", 1, 2, 0);
 			AddAlarm(Day(0), "Dentist", 0, 1, 0);
-			Run("server", "");
+			frmMain server = Run("server", "");
 			List<frmShowAlarm> notes = Notes();
 			Assert.Equal(new[] { "Reschedule", "Delete Alarm" }, notes.Select(note => Get<LinkLabel>(note, "AcceptReschedule").Text));
 			Link(notes[0], "AcceptReschedule_LinkClicked");
 			Assert.Equal(new[] { "1|" + Day(14) + "|Bins out|1|2|0", "2|" + Day(0) + "|Dentist|0|1|0" }, Alarms());
 			Link(notes[1], "AcceptReschedule_LinkClicked");
 			Assert.Equal(new[] { "1|" + Day(14) + "|Bins out|1|2|0" }, Alarms());
+			Assert.True(server.IsDisposed);
 		}
 
 		[Fact]
