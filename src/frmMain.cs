@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using System.Diagnostics;
 
@@ -242,6 +243,7 @@ namespace PersonalAlarms
 		}
 		private void SaveNewAlarm()
 		{
+			SQLiteConnection sqlite_conn = null;
 			try {
 				// The date is stored as yyyy-MM-dd text, so "order by alarm_date" as text also
 				// sorts chronologically.
@@ -252,7 +254,6 @@ namespace PersonalAlarms
 				string newRecur = RecurType.SelectedIndex.ToString();
 				string newRecursEvery = RecursEvery.Value.ToString();
 				string newWarn = DaysInAdvance.Value.ToString();
-				SQLiteConnection sqlite_conn;
 				sqlite_conn = new SQLiteConnection("Data Source=personalalarms.s3db");
 				sqlite_conn.Open();
 				string newAlarmSql = "insert into alarms (alarm_date,alarm_desc,alarm_recur_type,alarm_recur_every,alarm_warn_days) values (@date,@desc,@recur,@recurEvery,@warn)";
@@ -265,6 +266,7 @@ namespace PersonalAlarms
 				newAlarmCmd.ExecuteNonQuery();
 				sqlite_conn.Close();
 			} catch {
+				if (sqlite_conn != null) sqlite_conn.Close();
 				MessageBox.Show("A problem occurred in saving the new alarm.");
 			}
 			// Mode is set to "read" before DisplayAlarms, so the first row is selected rather than
@@ -358,7 +360,7 @@ namespace PersonalAlarms
 			int killMain = 1;
 			// An open frmAlarmServer or frmShowAlarm keeps the process alive, and this form is
 			// only hidden.
-			foreach (Form form1 in Application.OpenForms) {
+			foreach (Form form1 in Application.OpenForms.Cast<Form>().ToList()) {
 				if (form1 is frmAlarmServer) {
 					this.Hide();
 					killMain = 0;

@@ -203,15 +203,23 @@ namespace PersonalAlarms.Tests
 		[Fact]
 		public void Job10_EditFromNote_OpensTheEditorAndSaves()
 		{
+			AddAlarm(Day(0), "Bins out", 1, 1, 0);
 			AddAlarm(Day(0), "Milk", 0, 1, 0);
 			Run("server", "");
-			Link(Notes()[0], "EditLink_LinkClicked");
-			frmMain editor = Application.OpenForms.OfType<frmMain>().Single(form => Get<string>(form, "mode") == "editalarm");
+			Func<frmMain> openEditor = () => {
+				Link(Notes()[0], "EditLink_LinkClicked");
+				return Application.OpenForms.OfType<frmMain>().Single(form => Get<string>(form, "mode") == "editalarm");
+			};
+			// Cancel closes the editor while another note is still open
+			frmMain cancelled = openEditor();
+			Click(cancelled, "btnCancel_Click");
+			Assert.True(cancelled.IsDisposed);
+			frmMain editor = openEditor();
 			TextBox description = Get<TextBox>(editor, "Description");
 			Assert.Equal("Milk", description.Text);
 			description.Text = "Milk and eggs";
 			Click(editor, "btnSave_Click");
-			Assert.Equal(new[] { "1|" + Day(0) + "|Milk and eggs|0|1|0" }, Alarms());
+			Assert.Equal("2|" + Day(0) + "|Milk and eggs|0|1|0", Alarms()[1]);
 			Assert.True(editor.IsDisposed);
 		}
 
