@@ -44,17 +44,13 @@ namespace PersonalAlarms
 				// Mono lists the server form among the open forms again once Show returns, though it
 				// closed itself in its Load; Dispose takes it off, as closing does on .NET.
 				frmAlarmServerInstance.Dispose();
-				frmMain frmMainInstance = new frmMain();
-				frmMainInstance = this;
-				frmMainInstance.Hide();
+				Hide();
 				mode = "read";
 				// Show() and DisplayAlarms() is in frmAlarmServerInstance..
 				// ..once all the alarms are loaded
 			} else if (runmode == "reschedulealarm") {
 				mode = "reschedulealarm";
-				frmMain frmMainInstance = new frmMain();
-				frmMainInstance = this;
-				frmMainInstance.Hide();
+				Hide();
 				// DisplayAlarms selects the row matching AlarmID and fills the fields, which must
 				// happen before RescheduleAlarm reads RecurType, RecursEvery and NextAlarmDate.
 				DisplayAlarms();
@@ -140,11 +136,7 @@ namespace PersonalAlarms
 				this.MaximumSize = new Size(540,260);
 				AlarmsList.Height = 147;
 			} else {
-				bool hasMaxChanged = false;
 				if (MaximumSize.Height == 260) {
-					hasMaxChanged = true;
-				}
-				if (hasMaxChanged == true) {
 					AlarmsList.Height = 147;
 				}
 				// Each alarm past six adds one 21-pixel row, e.g. 9 alarms gives 147 + 3 × 21 =
@@ -333,11 +325,7 @@ namespace PersonalAlarms
 			} else if (mode == "edit" || mode == "editalarm") {
 				switch (MessageBox.Show("Do you wish to save the changes?", "Personal Alarms", MessageBoxButtons.YesNo)) {
 					case DialogResult.Yes:
-						if (mode == "edit") {
-							SaveChangedAlarm();
-						} else {
-							SaveChangedAlarm();
-						}
+						SaveChangedAlarm();
 						break;
 					case DialogResult.No:
 						if (mode == "edit") {
