@@ -81,19 +81,19 @@ namespace PersonalAlarms
         /// </summary>
         private void SetToolTip()
         {
-            string strSubject;
-            string strBody;
-            string strEmail;
+            string strDate;
+            string strRecurs;
+            string strWarning;
         
-            strSubject = "Date: " + tipAlarmDate + "\n";
+            strDate = "Date: " + tipAlarmDate + "\n";
 
             if (tipRecurType == "0")
             {
-                strBody = "Not recurring\n";
+                strRecurs = "Not recurring\n";
             }
             else
             {
-                strBody = "Recurs every ";
+                strRecurs = "Recurs every ";
 
                 // tipRecurEvery must parse as an integer here, or Convert.ToInt32 throws.
                 if (Convert.ToInt32(tipRecurEvery) > 1)
@@ -101,11 +101,11 @@ namespace PersonalAlarms
                     switch (tipRecurType)
                     {
                         case "1":
-                            strBody += tipRecurEvery + " weeks on this day\n"; break;
+                            strRecurs += tipRecurEvery + " weeks on this day\n"; break;
                         case "2":
-                            strBody += tipRecurEvery + " months on this date\n"; break;
+                            strRecurs += tipRecurEvery + " months on this date\n"; break;
                         case "3":
-                            strBody += tipRecurEvery + " years on this date\n"; break;
+                            strRecurs += tipRecurEvery + " years on this date\n"; break;
                     }
                 }
                 else
@@ -113,11 +113,11 @@ namespace PersonalAlarms
                     switch (tipRecurType)
                     {
                         case "1":
-                            strBody += " week on this day\n"; break;
+                            strRecurs += " week on this day\n"; break;
                         case "2":
-                            strBody += " month on this date\n"; break;
+                            strRecurs += " month on this date\n"; break;
                         case "3":
-                            strBody += " year on this date\n"; break;
+                            strRecurs += " year on this date\n"; break;
                     }
                 }
             }
@@ -126,18 +126,18 @@ namespace PersonalAlarms
             // Singular and plural wording for the advance-warning days.
             if (tipWarnDays == "0")
             {
-                strEmail = "Show alarm on this date\n";
+                strWarning = "Show alarm on this date\n";
             }
             else if (tipWarnDays == "1")
             {
-                strEmail = "Show alarm " + tipWarnDays + " day in advance\n";
+                strWarning = "Show alarm " + tipWarnDays + " day in advance\n";
             }
             else
             {
-                strEmail = "Show alarm " + tipWarnDays + " days in advance\n";
+                strWarning = "Show alarm " + tipWarnDays + " days in advance\n";
             }
 
-            string outString = "Alarm ID: " + AlarmID + "\n\n" + strSubject + strBody + strEmail;
+            string outString = "Alarm ID: " + AlarmID + "\n\n" + strDate + strRecurs + strWarning;
 
             this.toolTip1.BackColor = Color.White;
             this.toolTip1.ShowAlways = true;
@@ -175,36 +175,36 @@ namespace PersonalAlarms
         private void SetPosition()
         {
             int ScreenHeight = Screen.PrimaryScreen.WorkingArea.Height;
-            int DefaultWidth = Screen.PrimaryScreen.WorkingArea.Width;
+            int ScreenWidth = Screen.PrimaryScreen.WorkingArea.Width;
 
             // Notes stack upward from the bottom-right of the working area, with PositionID 1
             // lowest. Example: working height 1040 and note height 106 give position 1 at y = 1040
             // - 3 - 106 = 931 and position 3 at y = 719.
             int newHeight = ScreenHeight - 3 - this.Height * PositionID;
-            int newWidth = DefaultWidth - 1 - this.Width;     
+            int newWidth = ScreenWidth - 1 - this.Width;     
 
             //If greater than window height then move to left
             if (newHeight < 0)
             {
-              int q;
-              int m;
-              // DivRem returns the quotient, so formsperrow is the number of notes that fit in one
-              // column. Example: 1040 / 106 = 9.
-              m = Math.DivRem(ScreenHeight, this.Height, out q);
-              int formsperrow = m;
+              int remainder;
+              int quotient;
+              // DivRem returns the quotient, so formspercolumn is the number of notes that fit in
+              // one column. Example: 1040 / 106 = 9.
+              quotient = Math.DivRem(ScreenHeight, this.Height, out remainder);
+              int formspercolumn = quotient;
               // Finds the column for this note. With 9 per column, PositionID 10 gives quotient 1
-              // and remainder 1, so yrows becomes 2 and the note goes in the second column from
+              // and remainder 1, so column becomes 2 and the note goes in the second column from
               // the right.
-              m = Math.DivRem(PositionID, formsperrow, out q);
-              int yrows = m;
-              if (q > 0) yrows = yrows +1;
+              quotient = Math.DivRem(PositionID, formspercolumn, out remainder);
+              int column = quotient;
+              if (remainder > 0) column = column +1;
                 // Each column is shifted one note width left, plus one pixel per column as a gap.
-                newWidth = DefaultWidth - yrows - (this.Width * yrows);
+                newWidth = ScreenWidth - column - (this.Width * column);
               // Reduces PositionID to a slot within its column, for example 10 becomes 1.
-              PositionID = PositionID - (formsperrow * m);
+              PositionID = PositionID - (formspercolumn * quotient);
               // An exact multiple, such as 18 with 9 per column, leaves 0. It is mapped to the top
               // slot of the previous column, not to the bottom of a new one.
-              if (PositionID == 0) PositionID=formsperrow;
+              if (PositionID == 0) PositionID=formspercolumn;
               newHeight = ScreenHeight - this.Height * PositionID - 3;
                 if (ScreenHeight - newHeight - this.Height < 0)
                 {
